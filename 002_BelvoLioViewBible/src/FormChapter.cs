@@ -1,0 +1,182 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace BelvoLio.ViewBible
+{
+	/// <summary>
+	/// Summary description for FormChapter.
+	/// </summary>
+	public partial class FormChapter : Form
+	{
+		private const int c_ButtonWidth = 52;
+
+		private const int c_ButtonHeight = 36;
+
+		private FormViewBible g_FormViewBible;
+
+		private List<Button> g_ListChapterButton = new List<Button>();
+
+		private Padding g_Margin = new Padding(0);
+
+		public FormChapter(FormViewBible fvb)
+		{
+			this.InitializeComponent();
+			this.g_FormViewBible = fvb;
+			this.Font = this.g_FormViewBible.GetOurDefaultDlgFont(this.Font.Size);
+			this.flowLayoutPanelChapter.VerticalScroll.Maximum = 0;
+			this.flowLayoutPanelChapter.AutoScroll = true;
+			this.SetDialogFont();
+			this.UpdateUIText();
+			this.SetupButtons();
+		}
+
+		public void Cancel()
+		{
+			this.Close();
+		}
+
+		private void SetDialogFont()
+		{
+			// With AutoScaleMode.Font, setting Font rescales child controls; saving and restoring
+			// the sizes keeps the text box and Close button at their designer size.
+			System.Drawing.Size textSize = this.textBoxChapter.Size;
+			System.Drawing.Size buttonSize = this.buttonClose.Size;
+			this.Font = this.g_FormViewBible.GetOurDefaultDlgFont(this.Font.Size);
+			this.textBoxChapter.Size = textSize;
+			this.buttonClose.Size = buttonSize;
+		}
+
+		private void SetupButtons()
+		{
+			for (int indexChapter = 0; indexChapter < this.g_FormViewBible.ListChapterNumStr.Count; indexChapter++)
+			{
+				Button buttonChapter = new Button();
+				buttonChapter.Width = FormChapter.c_ButtonWidth;
+				buttonChapter.Height = FormChapter.c_ButtonHeight;
+				buttonChapter.Margin = this.g_Margin;
+				buttonChapter.Text = (indexChapter + 1).ToString();
+				buttonChapter.Click += this.button_Click;
+				if (indexChapter.Equals(Properties.Settings.Default.IndexChapter))
+				{
+					buttonChapter.Enabled = false;
+				}
+				this.flowLayoutPanelChapter.Controls.Add(buttonChapter);
+				this.g_ListChapterButton.Add(buttonChapter);
+			}
+		}
+
+		private void UpdateUIText()
+		{
+			this.Text = this.g_FormViewBible.ViewBibleResourceManager.GetString("ChangeChapter") + " - " + this.g_FormViewBible.ListNameBook[Properties.Settings.Default.IndexBook] + " - " + (Properties.Settings.Default.IndexChapter + 1).ToString();
+			this.buttonClose.Text = this.g_FormViewBible.ViewBibleResourceManager.GetString("ButtonClose");
+		}
+
+		private bool GoToChapterVerse()
+		{
+			string[] arrayVerse;
+			// Input is "chapter" or "chapter verse", split on an ASCII space or a full-width
+			// space; whichever split gives more parts is used. Empty text yields one empty part,
+			// which int.Parse rejects.
+			string[] arrayEnSCE = this.textBoxChapter.Text.Split(new char[] { ' ' });
+			string[] arrayZh_Hant_TW = this.textBoxChapter.Text.Split(new char[] { '　' });
+			if (arrayEnSCE.Length < 1 || arrayEnSCE.Length > 2)
+			{
+				return false;
+			}
+			if (arrayZh_Hant_TW.Length < 1 || arrayZh_Hant_TW.Length > 2)
+			{
+				return false;
+			}
+			if (arrayEnSCE.Length > arrayZh_Hant_TW.Length)
+			{
+				arrayVerse = arrayEnSCE;
+			}
+			else
+			{
+				arrayVerse = arrayZh_Hant_TW;
+			}
+			for (int index = 0; index < arrayVerse.Length; index++)
+			{
+				arrayVerse[index] = Utility.ConvertFullToHalfNumberString(arrayVerse[index]);
+			}
+			int chapterIndex = -1;
+			int verseIndex = -1;
+			try
+			{
+				chapterIndex = int.Parse(arrayVerse[0]);
+				// The chapter must be from 1 to the number of chapter buttons; "3 16" stores
+				// IndexChapter 2 and IndexVerse 15.
+				if (this.g_ListChapterButton.Count < chapterIndex || chapterIndex < 1)
+				{
+					return false;
+				}
+				// This is written before the verse is checked, so a bad verse still changes the
+				// chapter.
+				Properties.Settings.Default.IndexChapter = chapterIndex - 1;
+				if (arrayVerse.Length > 1)
+				{
+					verseIndex = int.Parse(arrayVerse[1]);
+					if (verseIndex < 1 || verseIndex > this.g_FormViewBible.ListVerseStr.Count)
+					{
+						return false;
+					}
+					Properties.Settings.Default.IndexVerse = verseIndex - 1;
+				}
+				else
+				{
+					Properties.Settings.Default.IndexVerse = 0;
+				}
+			}
+			catch
+			{
+				return false;
+			}
+			return true;
+		}
+
+		// Event
+		private void button_Click(object sender, EventArgs e)
+		{
+			// Close raises FormClosing, which parses the text box again, so a valid entry there
+			// overrides the clicked chapter.
+			Properties.Settings.Default.IndexChapter = -1;
+			for (int index = 0; index < this.g_ListChapterButton.Count; index++)
+			{
+				this.g_ListChapterButton[index].Enabled = true;
+				if (sender.Equals(this.g_ListChapterButton[index]))
+				{
+					Properties.Settings.Default.IndexChapter = index;
+					Properties.Settings.Default.IndexVerse = 0;
+					this.Close();
+				}
+			}
+		}
+
+		private void FormChapter_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			// Every way of closing applies the typed text. Invalid text changes nothing beyond
+			// what GoToChapterVerse has already written.
+			this.GoToChapterVerse();
+		}
+
+		private void textBoxChapter_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			if (e.KeyChar == '\r')
+			{
+				// Keeps the Enter key out of the text box.
+				e.Handled = true;
+				if (this.GoToChapterVerse())
+				{
+					this.Close();
+				}
+			}
+		}
+
+		private void buttonClose_Click(object sender, EventArgs e)
+		{
+			this.GoToChapterVerse();
+			this.Close();
+		}
+	}
+}
