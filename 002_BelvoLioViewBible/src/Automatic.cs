@@ -17,10 +17,3 @@ namespace BelvoLio.ViewBible
         }
     }
 }
-
-namespace BelvoLio.ViewBible.BelvoLioComRegisterViewBible
-{
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.4927")]
-    public delegate void RegisterViewBibleCompletedEventHandler(object sender, RegisterViewBibleCompletedEventArgs e);
-}

@@ -327,6 +327,9 @@ namespace BelvoLio.ViewBible
         private void ConstructorJob()
         {
             InitializeComponent();
+            // Creating the text box now, as Windows does on the first SelectionColor, keeps the
+            // verse colours that ShowVerses sets before the window is shown.
+            IntPtr hRichText = richTextBoxBible.Handle;
             Application.AddMessageFilter( this );
             richTextBoxBible.LanguageOption = RichTextBoxLanguageOptions.AutoFontSizeAdjust;
 

@@ -1,0 +1,18 @@
+using BelvoLio.ViewBible;
+using Xunit;
+
+namespace ViewBibleTests
+{
+    public class UtilityTests
+    {
+        [Fact]
+        public void DigitsConvertBetweenRegularAndFullWidth()
+        {
+            Assert.Equal( "３:１６ ", Utility.ConvertToVerticalNumberStr( "3:16 " ) );
+            Assert.Equal( "3 16", Utility.ConvertFullToHalfNumberString( "３ １６" ) );
+            Assert.Equal( 16, Utility.GetNumberValueFromString( "１6" ) );
+            Assert.True( Utility.IsNumberChar( '９' ) );
+            Assert.False( Utility.IsNumberChar( ':' ) );
+        }
+    }
+}
