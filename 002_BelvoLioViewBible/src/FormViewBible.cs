@@ -922,7 +922,11 @@ namespace BelvoLio.ViewBible
             if ( 0 <= nChrIndStart )
             {
                 // Selecting one character and scrolling to the caret brings the verse into view.
-                // The zero-length select that follows leaves no visible highlight.
+                // Scrolling to the end first brings it to the top, as Windows' ScrollToCaret
+                // does and Mono's does not. The zero-length select that follows leaves no
+                // visible highlight.
+                richTextBoxBible.Select( richTextBoxBible.Text.Length, 0 );
+                richTextBoxBible.ScrollToCaret();
                 richTextBoxBible.Select( nChrIndStart, 1 );
                 richTextBoxBible.ScrollToCaret();
                 richTextBoxBible.Select( nChrIndStart, 0 );
@@ -1982,6 +1986,8 @@ namespace BelvoLio.ViewBible
             // The character that sat nDiff pixels below the top is scrolled into view. For a 120
             // px upward drag that is the character at y = 121.
             int pos = richTextBoxBible.GetCharIndexFromPosition( new Point( 1, 1 + nDiff ) );
+            richTextBoxBible.Select( richTextBoxBible.Text.Length, 0 );
+            richTextBoxBible.ScrollToCaret();
             richTextBoxBible.Select( pos, 1 );
             richTextBoxBible.ScrollToCaret();
             richTextBoxBible.Select( pos, 0 );
