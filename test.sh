@@ -3,7 +3,7 @@
 # their own and the stand-in server (stubs/server.py) on 127.0.0.1:8780. Ends with 'N passed, N failed'.
 set -u
 cd "$(dirname "$0")"
-dotnet build ViewBible.slnx -nologo -v q || exit 1
+dotnet build ViewBible.slnx -nologo -v q -clp:ErrorsOnly || exit 1
 if ! (exec 3<>/dev/tcp/127.0.0.1/8780) 2>/dev/null; then
     python3 stubs/server.py 8780 >/dev/null 2>&1 &
     server=$!

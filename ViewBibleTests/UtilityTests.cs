@@ -14,5 +14,18 @@ namespace ViewBibleTests
             Assert.True( Utility.IsNumberChar( '９' ) );
             Assert.False( Utility.IsNumberChar( ':' ) );
         }
+
+        [Fact]
+        public void FarEastCulturesAreJapaneseChineseAndKoreanWithOrWithoutRegion()
+        {
+            foreach ( string culture in new[] { "ja", "ja-JP", "zh", "zh-Hant", "zh-TW", "ko-KR" } )
+            {
+                Assert.True( Utility.IsFECulture( culture ), culture );
+            }
+            foreach ( string culture in new[] { "en", "en-US", "jv", "", null } )
+            {
+                Assert.False( Utility.IsFECulture( culture ), culture ?? "null" );
+            }
+        }
     }
 }
