@@ -68,8 +68,8 @@ namespace ViewBibleTests
         }
 
         /// <summary>
-        /// A viewer on an English and a Japanese bible, with the help file in place so that the
-        /// start asks nothing of the server, shown and focused.
+        /// A viewer on the bibles installed in docs, with the help file in place so that the start
+        /// asks nothing of the server, shown.
         /// </summary>
         public static FormViewBible NewViewer( string docs )
         {
