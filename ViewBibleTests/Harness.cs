@@ -231,13 +231,5 @@ namespace ViewBibleTests
             }
             return done();
         }
-
-        public static string Resource( string name )
-        {
-            return ResViewBibleManager.GetString( name, Thread.CurrentThread.CurrentUICulture );
-        }
-
-        static readonly System.Resources.ResourceManager ResViewBibleManager =
-            new System.Resources.ResourceManager( "BelvoLio.ViewBible.ResViewBible", typeof( FormViewBible ).Assembly );
     }
 }

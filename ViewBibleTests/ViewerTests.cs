@@ -539,7 +539,8 @@ namespace ViewBibleTests
             FormViewBible viewer = NewViewer( docs );
             try
             {
-                Assert.Equal( new[] { Resource( "NotifyShareware" ), Resource( "AskLicense" ), Resource( "RegisterFail" ) }, texts );
+                System.Resources.ResourceManager strings = viewer.ViewBibleResourceManager;
+                Assert.Equal( new[] { strings.GetString( "NotifyShareware" ), strings.GetString( "AskLicense" ), strings.GetString( "RegisterFail" ) }, texts );
                 Assert.True( Settings.Default.DateRegistered.Year < 2009 );
                 Assert.True( viewer.Visible );
             }
@@ -567,7 +568,7 @@ namespace ViewBibleTests
 
             Settings.Default.DateRegistered = new DateTime( 2000, 1, 1 );
             FormViewBible declined = NewViewer( docs );
-            Assert.Equal( new[] { Resource( "NotifyShareware" ) }, texts );
+            Assert.Equal( new[] { declined.ViewBibleResourceManager.GetString( "NotifyShareware" ) }, texts );
             Assert.True( WaitFor( () => declined.IsDisposed || !declined.Visible ) );
         }
 
@@ -583,13 +584,13 @@ namespace ViewBibleTests
                 List<string> texts = AnswerMessageBoxes( DialogResult.OK );
                 OnModal<FormRegister>( register =>
                 {
-                    Assert.Equal( Resource( "Register" ), register.Text );
+                    Assert.Equal( viewer.ViewBibleResourceManager.GetString( "Register" ), register.Text );
                     Click( register, "buttonOK" );
                     Click( register, "buttonCancel" );
                     return true;
                 } );
                 Click( setting, "buttonRegister" );
-                Assert.Equal( new[] { Resource( "RegisterFail" ) }, texts );
+                Assert.Equal( new[] { viewer.ViewBibleResourceManager.GetString( "RegisterFail" ) }, texts );
                 Assert.True( Settings.Default.DateRegistered.Year < 2009 );
                 Assert.True( Get<Button>( setting, "buttonRegister" ).Visible );
             }
