@@ -41,6 +41,7 @@ namespace ViewBibleSetUp {
 			// The "Personal" value under Shell Folders holds the current user's documents folder
 			// path. Both target folders below are built from it.
 			g_PathTargetDirectory = (string)regkey.GetValue("Personal");
+			regkey.Close();
 
 			// This keeps the documents root before g_PathTargetDirectory is extended, so the
 			// ViewBible folder can sit beside BibleData.
@@ -103,6 +104,7 @@ namespace ViewBibleSetUp {
 			}
 			catch(Exception ce) {
 				MessageBox.Show(ce.Message);
+				g_Failure = true;
 				return;
 			}
 
