@@ -150,6 +150,15 @@ namespace ViewBibleTests
         }
 
         /// <summary>
+        /// A key message sent to target through every message filter of the application.
+        /// </summary>
+        public static bool Filter( Control target, int msg, Keys key )
+        {
+            Message message = Message.Create( target.Handle, msg, (IntPtr)(int)key, IntPtr.Zero );
+            return Application.FilterMessage( ref message );
+        }
+
+        /// <summary>
         /// Alt with a key, as the form's ProcessDialogKey gets it.
         /// </summary>
         public static void AltKey( FormViewBible viewer, Keys key )

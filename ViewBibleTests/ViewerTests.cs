@@ -148,7 +148,7 @@ namespace ViewBibleTests
         [Fact]
         public void V4_KeysWheelAndDragMoveThroughTheText()
         {
-            string docs = NewDocuments( En );
+            string docs = NewDocuments( En, Ja );
             Settings.Default.LineFeed = 2;
             FormViewBible viewer = NewViewer( docs );
             try
@@ -181,6 +181,17 @@ namespace ViewBibleTests
                 Call( viewer, "Panel2_MouseMove", null, new MouseEventArgs( MouseButtons.Left, 0, 5, 200, 0 ) );
                 Call( viewer, "Panel2_MouseUp", null, new MouseEventArgs( MouseButtons.Left, 1, 5, 100, 0 ) );
                 Assert.True( Settings.Default.IndexVerse > 1, "a drag up moves forward" );
+                Assert.Equal( 0, Settings.Default.IndexChapter );
+
+                // Vertical layout, with full-width verse numbers.
+                AltKey( viewer, Keys.Right );
+                viewer.FontVerticalChange();
+                viewer.ShowVerses( 0, 0, 0 );
+                Key( viewer, Keys.PageDown );
+                afterPage = Settings.Default.IndexVerse;
+                Assert.True( afterPage > 1 && afterPage < 29, "a page moves by the verses in view" );
+                viewer.ShowVerses( 0, 1, 0 );
+                Key( viewer, Keys.PageUp );
                 Assert.Equal( 0, Settings.Default.IndexChapter );
             }
             finally
@@ -297,6 +308,10 @@ namespace ViewBibleTests
 
                 Assert.Empty( FindRows( find, "" ) );
                 Assert.False( Get<Label>( find, "labelTotal" ).Visible );
+
+                find.Width = 300;
+                find.Width = 1000;
+                Assert.Equal( 650, Get<DataGridView>( find, "dataGridViewFind" ).Columns["ColumnText"].Width );
             }
             finally
             {
@@ -435,10 +450,23 @@ namespace ViewBibleTests
         {
             string docs = NewDocuments();
             string data = BibleData( docs );
-            Download( 0 );
+            // Closed with no bible there, the dialog comes again, from the same call and not a nested one.
+            List<int> depths = new List<int>();
+            OnModal<FormDownload>( dialog =>
+            {
+                depths.Add( new System.Diagnostics.StackTrace().FrameCount );
+                Get<Button>( dialog, "g_ButtonClose" ).PerformClick();
+                if ( depths.Count < 2 )
+                {
+                    return false;
+                }
+                Download( 0 );
+                return true;
+            } );
             FormViewBible viewer = Shown( new FormViewBible() );
             try
             {
+                Assert.Equal( depths[0], depths[1] );
                 Assert.True( File.Exists( Path.Combine( data, En ) ) );
                 Assert.True( File.Exists( Path.Combine( data, "ViewBibleHelpEn.rtf" ) ) );
                 Assert.StartsWith( "1:1 A child remembered", Text( viewer ) );
@@ -628,6 +656,18 @@ namespace ViewBibleTests
 
                 Click( child, "buttonSetting" );
                 Assert.False( Get<Button>( Get<FormSetting>( child, "g_FormSetting" ), "buttonChildViewBible" ).Enabled );
+
+                // Every viewer's filter sees a key; only the window that has it answers.
+                Button book = Get<Button>( viewer, "buttonBook" );
+                Filter( book, WM_KEYDOWN, Keys.ControlKey );
+                Filter( book, WM_KEYDOWN, Keys.F );
+                Assert.NotNull( Get<FormFind>( viewer, "g_FormFind" ) );
+                Assert.Null( Get<FormFind>( child, "g_FormFind" ) );
+                Filter( book, WM_KEYUP, Keys.ControlKey );
+                child.Close();
+                Filter( book, WM_KEYDOWN, Keys.ShiftKey );
+                Assert.False( Get<bool>( child, "g_ShiftKey" ), "a closed viewer sees no more keys" );
+                Filter( book, WM_KEYUP, Keys.ShiftKey );
             }
             finally
             {

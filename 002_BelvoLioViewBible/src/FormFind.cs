@@ -298,10 +298,11 @@ namespace BelvoLio.ViewBible
         private void FormFind_SizeChanged(object sender, EventArgs e)
         {
             // 800 is the baseline form width. At width 1000 the offset is 200, so the text column
-            // becomes 650 and the text box grows by 200. A narrower form gives a negative offset.
+            // becomes 650 and the text box grows by 200. A narrower form gives a negative offset,
+            // which shrinks the text box to no less than 0 and the column to its minimum width.
             int intX = this.Width - 800;
-            textBoxFind.Width = g_SizeTextBoxFind.Width + intX;
-            dataGridViewFind.Columns["ColumnText"].Width = 450 + intX;
+            textBoxFind.Width = Math.Max( 0, g_SizeTextBoxFind.Width + intX );
+            dataGridViewFind.Columns["ColumnText"].Width = Math.Max( dataGridViewFind.Columns["ColumnText"].MinimumWidth, 450 + intX );
         }
 
         private void buttonSwitch_Click(object sender, EventArgs e)

@@ -193,6 +193,7 @@ namespace BelvoLio.ViewBible
             {
                 MessageBox.Show( ex.Message );
             }
+            wc.Dispose();
             return bRet;
         }
         public void SwitchCulture(CultureInfo ciUI, CultureInfo ci)
@@ -202,14 +203,18 @@ namespace BelvoLio.ViewBible
         }
         /// <summary>
         /// After the modal download dialog closes, bibles and fonts are reloaded, since files may
-        /// have been added.
+        /// have been added. While no bible file is there, the dialog comes again, in this loop
+        /// and not through EnumBible, so that closing it does not nest another call.
         /// </summary>
         public void ShowFormDownload()
         {
-            FormDownload frmDown = new FormDownload( this );
-            frmDown.Location = this.Location;
-            frmDown.Size = new Size( this.Width / 2, this.Height );
-            frmDown.ShowDialog();
+            do
+            {
+                FormDownload frmDown = new FormDownload( this );
+                frmDown.Location = this.Location;
+                frmDown.Size = new Size( this.Width / 2, this.Height );
+                frmDown.ShowDialog();
+            } while ( Directory.GetFiles( PathBibleDataDirectory, "*.xblq" ).Length < 1 );
             EnumBible();
             GenerateFontList();
             richTextBoxBible.Font = GetSavedFont();
@@ -322,7 +327,7 @@ namespace BelvoLio.ViewBible
         }
         /// <summary>
         /// Startup must run after InitializeComponent because it uses the controls. Each instance
-        /// registers its own message filter.
+        /// registers its own message filter, and removes it when it closes.
         /// </summary>
         private void ConstructorJob()
         {
@@ -381,7 +386,7 @@ namespace BelvoLio.ViewBible
             int nRet = 0;
             try
             {
-                nRet = int.Parse( str );
+                nRet = Utility.GetNumberValueFromString( str );
             }
             catch
             {
@@ -455,6 +460,7 @@ namespace BelvoLio.ViewBible
         {
             RegistryKey regKey = Registry.CurrentUser.OpenSubKey( @"Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders" );
             PathBibleDataDirectory = PathViewBibleDirectory = (String)(regKey.GetValue( "Personal" ));
+            regKey.Close();
 
             PathBibleDataDirectory = Path.Combine( PathBibleDataDirectory, @"BelvoLio\BibleData" );
             PathViewBibleDirectory = Path.Combine( PathViewBibleDirectory, @"BelvoLio\ViewBible" );
@@ -1025,6 +1031,10 @@ namespace BelvoLio.ViewBible
         private bool IsChapterTopAppeared()
         {
             String findStr = (Properties.Settings.Default.IndexChapter + 1).ToString() + ":1 ";
+            if ( IsVertical() )
+            {
+                findStr = Utility.ConvertToVerticalNumberStr( findStr );
+            }
             int nPos = richTextBoxBible.GetCharIndexFromPosition( new Point( 1, 1 ) );
             nPos = richTextBoxBible.Find( findStr, nPos, RichTextBoxFinds.None );
             if ( 0 <= nPos )
@@ -1085,7 +1095,12 @@ namespace BelvoLio.ViewBible
         }
         private bool IsVerseAppeared()
         {
-            int nPos = richTextBoxBible.Find( (Properties.Settings.Default.IndexChapter + 1).ToString() + ':' + (Properties.Settings.Default.IndexVerse + 1).ToString() );
+            String findStr = (Properties.Settings.Default.IndexChapter + 1).ToString() + ':' + (Properties.Settings.Default.IndexVerse + 1).ToString();
+            if ( IsVertical() )
+            {
+                findStr = Utility.ConvertToVerticalNumberStr( findStr );
+            }
+            int nPos = richTextBoxBible.Find( findStr );
             if ( nPos < 0 )
             {
                 return false;
@@ -1147,7 +1162,7 @@ namespace BelvoLio.ViewBible
             int nResult = -1;
             try
             {
-                nResult = int.Parse( strVerseNo );
+                nResult = Utility.GetNumberValueFromString( strVerseNo );
             }
             catch
             {
@@ -1510,6 +1525,7 @@ namespace BelvoLio.ViewBible
         }
         private void FormViewBible_FormClosing(object sender, FormClosingEventArgs e)
         {
+            Application.RemoveMessageFilter( this );
             if ( this.FormViewBibleParent != null )
             {
                 this.FormViewBibleParent.ChildClosing( this );
@@ -1660,8 +1676,8 @@ namespace BelvoLio.ViewBible
         /// <summary>
         /// The filter is application-wide and each FormViewBible adds its own, so every open window
         /// sees every key message, including keys meant for other windows. The navigation keys
-        /// therefore check IsFocused first. Returning true swallows the message so the focused
-        /// control never sees it.
+        /// therefore check IsFocused first, and the shortcuts IsKeyForThis. Returning true
+        /// swallows the message so the focused control never sees it.
         /// </summary>
         public bool PreFilterMessage(ref Message message)
         {
@@ -1755,28 +1771,28 @@ namespace BelvoLio.ViewBible
                         }
                         break;
                     case Keys.D:
-                        if ( !g_ControlKey )
+                        if ( !g_ControlKey || !IsKeyForThis( message ) )
                         {
                             break;
                         }
                         ShowFormDownload();
                         break;
                     case Keys.F:
-                        if ( !g_ControlKey )
+                        if ( !g_ControlKey || !IsKeyForThis( message ) )
                         {
                             break;
                         }
                         ShowFormFind();
                         break;
                     case Keys.M:
-                        if ( !g_ControlKey )
+                        if ( !g_ControlKey || !IsKeyForThis( message ) )
                         {
                             break;
                         }
                         ShowFormMemo();
                         break;
                     case Keys.L:
-                        if ( !g_ControlKey )
+                        if ( !g_ControlKey || !IsKeyForThis( message ) )
                         {
                             break;
                         }
@@ -1784,7 +1800,7 @@ namespace BelvoLio.ViewBible
                         break;
                     case Keys.OemMinus:
                     case Keys.Subtract:
-                        if ( !g_ControlKey )
+                        if ( !g_ControlKey || !IsKeyForThis( message ) )
                         {
                             break;
                         }
@@ -1793,7 +1809,7 @@ namespace BelvoLio.ViewBible
                         break;
                     case Keys.Add:
                     case Keys.Oemplus:
-                        if ( !g_ControlKey )
+                        if ( !g_ControlKey || !IsKeyForThis( message ) )
                         {
                             break;
                         }
@@ -1801,6 +1817,10 @@ namespace BelvoLio.ViewBible
                         bRet = true;
                         break;
                     case Keys.F1:
+                        if ( !IsKeyForThis( message ) )
+                        {
+                            break;
+                        }
                         if ( Properties.Settings.Default.CultureUI.Name == "ja" )
                         {
                             System.Diagnostics.Process.Start( "http://vendor.example/ja/ViewBible/Help/" );
@@ -1870,6 +1890,16 @@ namespace BelvoLio.ViewBible
                     break;
             }
             return base.ProcessDialogKey( keyData );
+        }
+        /// <summary>
+        /// True when the key goes to this window or to its find, memo or settings window, so that
+        /// of several open viewers only one answers a shortcut.
+        /// </summary>
+        private bool IsKeyForThis(Message message)
+        {
+            Control control = Control.FromChildHandle( message.HWnd );
+            Form form = (control == null) ? null : control.FindForm();
+            return form != null && (form == this || form == g_FormFind || form == g_FormMemo || form == g_FormSetting);
         }
         /// <summary>
         /// True when the form or one of its buttons or the split container has focus. The
@@ -2019,7 +2049,13 @@ namespace BelvoLio.ViewBible
             {
                 g.DrawImage( g_BibleBitmap, new Point( 0, -nDiff ) );
             }
+            // The frame drawn by the move before is released; the snapshot itself stays.
+            Image imageOld = pictureBoxBible.Image;
             pictureBoxBible.Image = bmpNew;
+            if ( imageOld != g_BibleBitmap )
+            {
+                imageOld.Dispose();
+            }
             return;
         }
 
