@@ -23,10 +23,10 @@ namespace BelvoLio.ViewBible
 		{
 			this.InitializeComponent();
 			this.g_FormViewBible = fvb;
+			this.SetDialogFont();
 			this.Font = this.g_FormViewBible.GetOurDefaultDlgFont(this.Font.Size);
 			this.flowLayoutPanelChapter.VerticalScroll.Maximum = 0;
 			this.flowLayoutPanelChapter.AutoScroll = true;
-			this.SetDialogFont();
 			this.UpdateUIText();
 			this.SetupButtons();
 		}
@@ -111,9 +111,6 @@ namespace BelvoLio.ViewBible
 				{
 					return false;
 				}
-				// This is written before the verse is checked, so a bad verse still changes the
-				// chapter.
-				Properties.Settings.Default.IndexChapter = chapterIndex - 1;
 				if (arrayVerse.Length > 1)
 				{
 					verseIndex = int.Parse(arrayVerse[1]);
@@ -127,6 +124,8 @@ namespace BelvoLio.ViewBible
 				{
 					Properties.Settings.Default.IndexVerse = 0;
 				}
+				// Written only once the verse is checked, so a bad verse leaves the chapter as it was.
+				Properties.Settings.Default.IndexChapter = chapterIndex - 1;
 			}
 			catch
 			{

@@ -83,7 +83,7 @@ namespace BelvoLio.ViewBible
 		{
 			this.checkBoxSwitch.Enabled = true;
 			string[] arrayBibleFile = Properties.Settings.Default.BibleFiles.Split(new char[] { ',' });
-			for (int index = 0; index < arrayBibleFile.Length; index++)
+			for (int index = 0; index < this.g_ListBibleButton.Count; index++)
 			{
 				string fileName = arrayBibleFile[index] + ".xblq";
 				string pathName = Path.Combine(this.g_FormViewBible.PathBibleDataDirectory, fileName);
@@ -139,14 +139,14 @@ namespace BelvoLio.ViewBible
 					else
 					{
 						this.g_IndexBible = index;
-						this.g_ListBibleButton[index].Enabled = false;
+						this.DisableControls();
 						// The URL and the target differ in extension: entry "abc" fetches
 						// BibleDataUrl + "abc.xml" and saves "abc.xblq". This is plain
 						// concatenation, so BibleDataUrl must end with its separator.
 						this.g_Uri = new Uri(Properties.Settings.Default.BibleDataUrl + arrayBibleFile[index] + ".xml");
 						this.g_Path = Path.Combine(this.g_FormViewBible.PathBibleDataDirectory, arrayBibleFile[index] + ".xblq");
 						// RunWorkerAsync throws InvalidOperationException while the worker is
-						// still busy.
+						// still busy, so the dialog is locked above before the first report.
 						this.backgroundWorkerDownload.RunWorkerAsync();
 					}
 				}
@@ -156,8 +156,8 @@ namespace BelvoLio.ViewBible
 		// backgroundWorker
 		private void backgroundWorkerDownload_ProgressChanged(object sender, ProgressChangedEventArgs e)
 		{
-			// The first report of a run locks the dialog. RunWorkerCompleted hides the bar again,
-			// so the next run locks it too.
+			// The first report of a run shows the bar and locks the dialog, which the click has
+			// locked already. RunWorkerCompleted hides the bar again, so the next run shows it too.
 			if (!this.progressBarDownload.Visible)
 			{
 				this.DisableControls();
@@ -201,6 +201,9 @@ namespace BelvoLio.ViewBible
 				// completion.
 				worker.ReportProgress(50);
 				client.DownloadFile(this.g_Uri, this.g_Path);
+				// A close during the download asked for a cancel: the cancelled branch of
+				// RunWorkerCompleted then removes the file.
+				e.Cancel = worker.CancellationPending;
 			}
 			catch (Exception ex)
 			{
@@ -208,6 +211,7 @@ namespace BelvoLio.ViewBible
 				// branch.
 				MessageBox.Show(ex.Message);
 			}
+			client.Dispose();
 		}
 
 		private void FormDownload_FormClosing(object sender, FormClosingEventArgs e)

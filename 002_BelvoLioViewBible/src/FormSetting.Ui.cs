@@ -258,6 +258,7 @@ namespace BelvoLio.ViewBible
             formBible.Size = new Size(this.Size.Width, this.Size.Height);
 
             formBible.ShowDialog();
+            formBible.Dispose();
         }
 
         private void buttonRegister_Click(object sender, EventArgs e)
