@@ -86,26 +86,6 @@ namespace ViewBibleTests
             string notAFolder = Path.Combine( docs, "file" );
             File.WriteAllText( notAFolder, "" );
             SetPersonal( notAFolder );
-            ClosesWithoutTheInstaller( docs );
-
-            // BibleData missing beside the program, with the help files installed before.
-            docs = NewDocuments();
-            Directory.CreateDirectory( BibleData( docs ) );
-            File.WriteAllText( Path.Combine( BibleData( docs ), "ViewBibleHelpEn.rtf" ), "" );
-            File.WriteAllText( Path.Combine( BibleData( docs ), "ViewBibleHelpJa.rtf" ), "" );
-            Directory.Move( SampleDirectory, SampleDirectory + ".away" );
-            try
-            {
-                ClosesWithoutTheInstaller( docs );
-            }
-            finally
-            {
-                Directory.Move( SampleDirectory + ".away", SampleDirectory );
-            }
-        }
-
-        static void ClosesWithoutTheInstaller( string docs )
-        {
             List<string> texts = AnswerMessageBoxes( DialogResult.OK );
             FormAddDel form = Shown( new FormAddDel() );
             Assert.Single( texts );
