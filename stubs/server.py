@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 """Stand-in for the maker's web site and licence server, on 127.0.0.1 only.
 
-GET  /BibleData/<name>.xml  the sample bible <name>.xblq from 001_ViewBibleSetUp/BibleData
+GET  /BibleData/<name>.xml  the sample bible <name>.xblq from ViewBibleSetUp/BibleData
 GET  /BibleData/<file>.rtf  a help file from the same folder
 POST /WebServiceRegisterViewBible.asmx  the SOAP 1.1 RegisterViewBible call: always answered
      false, so no licence is ever granted here.
@@ -9,7 +9,7 @@ Anything else is a 404.  Usage: server.py [port]   (default 8780, as the viewer'
 """
 import http.server, os, sys
 
-DATA = os.path.join(os.path.dirname(os.path.abspath(__file__)), '..', '001_ViewBibleSetUp', 'BibleData')
+DATA = os.path.join(os.path.dirname(os.path.abspath(__file__)), '..', 'ViewBibleSetUp', 'BibleData')
 REFUSAL = ('<?xml version="1.0" encoding="utf-8"?>'
            '<soap:Envelope xmlns:soap="http://schemas.xmlsoap.org/soap/envelope/"><soap:Body>'
            '<RegisterViewBibleResponse xmlns="http://belvolio.com/">'
