@@ -214,7 +214,7 @@ namespace BelvoLio.ViewBible
             this.buttonChildViewBible.TabIndex = 13;
             this.buttonChildViewBible.Text = "&H)聖書 閲覧 子";
             this.buttonChildViewBible.UseVisualStyleBackColor = true;
-            this.buttonChildViewBible.Click += new System.EventHandler(this.buttonNewViewBible_Click);
+            this.buttonChildViewBible.Click += new System.EventHandler(this.buttonChildViewBible_Click);
             // 
             // buttonClose
             // 

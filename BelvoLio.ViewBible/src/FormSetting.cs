@@ -302,7 +302,7 @@ namespace BelvoLio.ViewBible
             g_FormViewBible.ShowFormLanguage();
         }
 
-        private void buttonNewViewBible_Click(object sender, EventArgs e)
+        private void buttonChildViewBible_Click(object sender, EventArgs e)
         {
             g_FormViewBible.ShowFormViewBibleChild();
         }

@@ -104,7 +104,7 @@ namespace BelvoLio.ViewBible
             resources.ApplyResources( this.buttonSetting, "buttonSetting" );
             this.buttonSetting.Name = "buttonSetting";
             this.buttonSetting.UseVisualStyleBackColor = true;
-            this.buttonSetting.Click += new System.EventHandler( this.buttonHelp_Click );
+            this.buttonSetting.Click += new System.EventHandler( this.buttonSetting_Click );
             // 
             // buttonSwitch
             // 
@@ -112,7 +112,7 @@ namespace BelvoLio.ViewBible
             resources.ApplyResources( this.buttonSwitch, "buttonSwitch" );
             this.buttonSwitch.Name = "buttonSwitch";
             this.buttonSwitch.UseVisualStyleBackColor = true;
-            this.buttonSwitch.Click += new System.EventHandler( this.buttonChild_Click );
+            this.buttonSwitch.Click += new System.EventHandler( this.buttonSwitch_Click );
             // 
             // buttonExit
             // 

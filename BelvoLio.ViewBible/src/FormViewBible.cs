@@ -26,9 +26,9 @@ namespace BelvoLio.ViewBible
         /// </summary>
         private const int WM_KEYDOWN = 0x100;
         private const int WM_KEYUP = 0x101;
-        private const int WM_LEFTMOUSEDOWN = 0x201;
-        private const int WM_LEFTMOUSEUP = 0x0202;
-        private const int WM_LEFTMOUSEDBL = 0x203;
+        private const int WM_LBUTTONDOWN = 0x201;
+        private const int WM_LBUTTONUP = 0x0202;
+        private const int WM_LBUTTONDBLCLK = 0x203;
         /// <summary>
         /// Appended after the last verse. IsChapterEndAppeared looks for it to decide whether the
         /// end of the chapter is on screen, so it must stay distinct from the separators written
@@ -1624,7 +1624,7 @@ namespace BelvoLio.ViewBible
             
             return;
         }
-        private void buttonHelp_Click(object sender, EventArgs e)
+        private void buttonSetting_Click(object sender, EventArgs e)
         {
             ShowFormSetting();
             return;
@@ -1922,7 +1922,7 @@ namespace BelvoLio.ViewBible
         /// the next click starts at the following window. At most three windows are checked per
         /// click.
         /// </summary>
-        private void buttonChild_Click(object sender, EventArgs e)
+        private void buttonSwitch_Click(object sender, EventArgs e)
         {
             for ( int i = 3; i > 0; i-- )
             {
