@@ -18,12 +18,12 @@ using System.Security.Cryptography;
 
 namespace BelvoLio.ViewBible
 {
+    /// <summary>
+    /// Main reader window. It can be the top window or a child linked to one through
+    /// FormViewBibleParent.
+    /// </summary>
     public partial class FormViewBible : Form, IMessageFilter
     {
-        /// <summary>
-        /// Main reader window. It can be the top window or a child linked to one through
-        /// FormViewBibleParent.
-        /// </summary>
         private const int WM_KEYDOWN = 0x100;
         private const int WM_KEYUP = 0x101;
         private const int WM_LBUTTONDOWN = 0x201;
@@ -1499,7 +1499,6 @@ namespace BelvoLio.ViewBible
         {
             if ( null == g_FormMemo )
             {
-                String strFilePath = Path.Combine( PathBibleDataDirectory, ViewBibleResourceManager.GetString("MemoFileName") );
                 g_FormMemo = new FormMemo( this, richTextBoxBible.Font );
                 g_FormMemo.Location = Properties.Settings.Default.LocationMemo;
                 g_FormMemo.Size = Properties.Settings.Default.SizeMemo;
@@ -1861,7 +1860,7 @@ namespace BelvoLio.ViewBible
                 bAlt = true;
             }
 
-            nKeyData &= 0xffff;
+            nKeyData &= (int)Keys.KeyCode;
             Keys key = (Keys)(nKeyData);
 
             switch ( key )
@@ -2219,7 +2218,7 @@ namespace BelvoLio.ViewBible
                 case "ko-KR":
                     return (byte)CharSet.HANGEUL_CHARSET;
             }
-            return (byte)0;
+            return (byte)CharSet.ANSI_CHARSET;
         }
         /// <summary>
         /// A Far East bible uses the saved vertical setting. A non-Far East bible gets false while
@@ -2353,7 +2352,6 @@ namespace BelvoLio.ViewBible
         }
         private byte GetCharsetFromUICulture()
         {
-            CultureInfo ci = Thread.CurrentThread.CurrentUICulture;
             String str = Thread.CurrentThread.CurrentUICulture.Name;
             byte nCharset = (byte)CharSet.ANSI_CHARSET;
 
