@@ -78,54 +78,54 @@ namespace BelvoLio.ViewBible
 			// Input is "chapter" or "chapter verse", split on an ASCII space or a full-width
 			// space; whichever split gives more parts is used. Empty text yields one empty part,
 			// which int.Parse rejects.
-			string[] arrayEnSCE = this.textBoxChapter.Text.Split(new char[] { ' ' });
-			string[] arrayZh_Hant_TW = this.textBoxChapter.Text.Split(new char[] { '　' });
-			if (arrayEnSCE.Length < 1 || arrayEnSCE.Length > 2)
+			string[] arraySplitBySpace = this.textBoxChapter.Text.Split(new char[] { ' ' });
+			string[] arraySplitByFullWidthSpace = this.textBoxChapter.Text.Split(new char[] { '　' });
+			if (arraySplitBySpace.Length < 1 || arraySplitBySpace.Length > 2)
 			{
 				return false;
 			}
-			if (arrayZh_Hant_TW.Length < 1 || arrayZh_Hant_TW.Length > 2)
+			if (arraySplitByFullWidthSpace.Length < 1 || arraySplitByFullWidthSpace.Length > 2)
 			{
 				return false;
 			}
-			if (arrayEnSCE.Length > arrayZh_Hant_TW.Length)
+			if (arraySplitBySpace.Length > arraySplitByFullWidthSpace.Length)
 			{
-				arrayVerse = arrayEnSCE;
+				arrayVerse = arraySplitBySpace;
 			}
 			else
 			{
-				arrayVerse = arrayZh_Hant_TW;
+				arrayVerse = arraySplitByFullWidthSpace;
 			}
 			for (int index = 0; index < arrayVerse.Length; index++)
 			{
 				arrayVerse[index] = Utility.ConvertFullToHalfNumberString(arrayVerse[index]);
 			}
-			int chapterIndex = -1;
-			int verseIndex = -1;
+			int chapterNumber = -1;
+			int verseNumber = -1;
 			try
 			{
-				chapterIndex = int.Parse(arrayVerse[0]);
+				chapterNumber = int.Parse(arrayVerse[0]);
 				// The chapter must be from 1 to the number of chapter buttons; "3 16" stores
 				// IndexChapter 2 and IndexVerse 15.
-				if (this.g_ListChapterButton.Count < chapterIndex || chapterIndex < 1)
+				if (this.g_ListChapterButton.Count < chapterNumber || chapterNumber < 1)
 				{
 					return false;
 				}
 				if (arrayVerse.Length > 1)
 				{
-					verseIndex = int.Parse(arrayVerse[1]);
-					if (verseIndex < 1 || verseIndex > this.g_FormViewBible.ListVerseStr.Count)
+					verseNumber = int.Parse(arrayVerse[1]);
+					if (verseNumber < 1 || verseNumber > this.g_FormViewBible.ListVerseStr.Count)
 					{
 						return false;
 					}
-					Properties.Settings.Default.IndexVerse = verseIndex - 1;
+					Properties.Settings.Default.IndexVerse = verseNumber - 1;
 				}
 				else
 				{
 					Properties.Settings.Default.IndexVerse = 0;
 				}
 				// Written only once the verse is checked, so a bad verse leaves the chapter as it was.
-				Properties.Settings.Default.IndexChapter = chapterIndex - 1;
+				Properties.Settings.Default.IndexChapter = chapterNumber - 1;
 			}
 			catch
 			{

@@ -187,21 +187,21 @@ namespace BelvoLio.ViewBible
                 if (blHit)
                 {
                     intFindCount ++;
-                    int intIndexBook = (int)v.Element("b");
-                    string strName = (string)v.Element("c");
-                    string strNumber = (string)v.Element("v");
+                    int intBookNumber = (int)v.Element("b");
+                    string strChapter = (string)v.Element("c");
+                    string strVerse = (string)v.Element("v");
                     // b is 1-based while the book name list is 0-based.
-                    string strBook = listNameBook[intIndexBook - 1];
+                    string strBook = listNameBook[intBookNumber - 1];
                     DataGridViewRow dgvr = new DataGridViewRow();
                     // 順番は設計時の列の順
                     AddTextCell(ref dgvr, string.Format("{0:000000}", intFindCount));
                     // This goes into the hidden 2-pixel ColumnIndexBook. The selection handler
                     // reads it back from Cells[1] as the zero-based book index, so cell order must
                     // stay in step with the designer column order.
-                    AddTextCell(ref dgvr, (intIndexBook - 1).ToString());
+                    AddTextCell(ref dgvr, (intBookNumber - 1).ToString());
                     AddTextCell(ref dgvr, strBook);
-                    AddTextCell(ref dgvr, strName);
-                    AddTextCell(ref dgvr, strNumber);
+                    AddTextCell(ref dgvr, strChapter);
+                    AddTextCell(ref dgvr, strVerse);
                     AddTextCell(ref dgvr, strVText);
                     dataGridViewFind.Rows.Add(dgvr);
                 }
@@ -283,10 +283,10 @@ namespace BelvoLio.ViewBible
                 // This is the 1-based position shown as "position / total", for example "3 / 57".
                 labelCount.Text = (intSelectedRow + 1).ToString();
 
-                int intBible = int.Parse(dataGridViewFind.Rows[intSelectedRow].Cells[1].Value.ToString());
-                int intBook = int.Parse(dataGridViewFind.Rows[intSelectedRow].Cells[3].Value.ToString()) - 1; // 章は 0 から
+                int intBook = int.Parse(dataGridViewFind.Rows[intSelectedRow].Cells[1].Value.ToString());
+                int intChapter = int.Parse(dataGridViewFind.Rows[intSelectedRow].Cells[3].Value.ToString()) - 1; // 章は 0 から
                 int intVerse = int.Parse(dataGridViewFind.Rows[intSelectedRow].Cells[4].Value.ToString()) - 1; // 節は 0 から
-                g_FormViewBible.ShowVerses(intBible, intBook, intVerse);
+                g_FormViewBible.ShowVerses(intBook, intChapter, intVerse);
             }
         }
 
