@@ -474,7 +474,7 @@ namespace ViewBibleTests
                 Download( 1, dialog =>
                 {
                     List<Button> buttons = Get<List<Button>>( dialog, "g_ListBibleButton" );
-                    Get<CheckBox>( dialog, "checkBoxSwitch" ).Checked = true;
+                    Get<CheckBox>( dialog, "checkBoxDelete" ).Checked = true;
                     Assert.True( buttons[0].Enabled && buttons[1].Enabled );
                     buttons[0].PerformClick();
                     Assert.False( buttons[0].Enabled );

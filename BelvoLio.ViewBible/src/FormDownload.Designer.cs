@@ -30,7 +30,7 @@ namespace BelvoLio.ViewBible
         {
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormDownload));
 			this.flowLayoutPanelDownload = new System.Windows.Forms.FlowLayoutPanel();
-			this.checkBoxSwitch = new System.Windows.Forms.CheckBox();
+			this.checkBoxDelete = new System.Windows.Forms.CheckBox();
 			this.progressBarDownload = new System.Windows.Forms.ProgressBar();
 			this.backgroundWorkerDownload = new System.ComponentModel.BackgroundWorker();
 			this.labelAddDelBible = new System.Windows.Forms.Label();
@@ -41,16 +41,16 @@ namespace BelvoLio.ViewBible
 			// 
 			resources.ApplyResources(this.flowLayoutPanelDownload, "flowLayoutPanelDownload");
 			this.flowLayoutPanelDownload.Controls.Add(this.labelAddDelBible);
-			this.flowLayoutPanelDownload.Controls.Add(this.checkBoxSwitch);
+			this.flowLayoutPanelDownload.Controls.Add(this.checkBoxDelete);
 			this.flowLayoutPanelDownload.Controls.Add(this.progressBarDownload);
 			this.flowLayoutPanelDownload.Name = "flowLayoutPanelDownload";
 			// 
-			// checkBoxSwitch
+			// checkBoxDelete
 			// 
-			resources.ApplyResources(this.checkBoxSwitch, "checkBoxSwitch");
-			this.checkBoxSwitch.Name = "checkBoxSwitch";
-			this.checkBoxSwitch.UseVisualStyleBackColor = true;
-			this.checkBoxSwitch.CheckedChanged += new System.EventHandler(this.checkBoxSwitch_CheckedChanged);
+			resources.ApplyResources(this.checkBoxDelete, "checkBoxDelete");
+			this.checkBoxDelete.Name = "checkBoxDelete";
+			this.checkBoxDelete.UseVisualStyleBackColor = true;
+			this.checkBoxDelete.CheckedChanged += new System.EventHandler(this.checkBoxDelete_CheckedChanged);
 			// 
 			// progressBarDownload
 			// 
@@ -94,7 +94,7 @@ namespace BelvoLio.ViewBible
 		private System.Windows.Forms.FlowLayoutPanel flowLayoutPanelDownload;
 		private System.Windows.Forms.ProgressBar progressBarDownload;
 		private System.ComponentModel.BackgroundWorker backgroundWorkerDownload;
-		private System.Windows.Forms.CheckBox checkBoxSwitch;
+		private System.Windows.Forms.CheckBox checkBoxDelete;
 		private System.Windows.Forms.Label labelAddDelBible;
 	}
 }

@@ -18,7 +18,7 @@ namespace BelvoLio.ViewBible
 		/// Subtracted from the form width to size the progress bar and each button in the flow
 		/// panel.
 		/// </summary>
-		private const int s_WidthSubtract = 30;
+		private const int c_WidthSubtract = 30;
 
 		private FormViewBible g_FormViewBible;
 
@@ -45,8 +45,8 @@ namespace BelvoLio.ViewBible
 		private void SetupControls()
 		{
 			this.labelAddDelBible.Text = this.g_FormViewBible.ViewBibleResourceManager.GetString("LabelAddDelBible");
-			this.checkBoxSwitch.Text = this.g_FormViewBible.ViewBibleResourceManager.GetString("Delete");
-			this.progressBarDownload.Width = this.Width - s_WidthSubtract;
+			this.checkBoxDelete.Text = this.g_FormViewBible.ViewBibleResourceManager.GetString("Delete");
+			this.progressBarDownload.Width = this.Width - c_WidthSubtract;
 			this.progressBarDownload.Visible = false;
 			// BibleFiles and BibleNames are comma lists matched by position; BibleNames must not
 			// have more entries than BibleFiles, or dataExists[index] throws.
@@ -62,7 +62,7 @@ namespace BelvoLio.ViewBible
 			for (int index = 0; index < arrayBibleName.Length; index++)
 			{
 				Button buttonBible = new Button();
-				buttonBible.Width = this.Width - s_WidthSubtract;
+				buttonBible.Width = this.Width - c_WidthSubtract;
 				buttonBible.Height = 27;
 				// The ampersand makes the index an access key, so "&2) Name" shows "2) Name" and
 				// answers to Alt+2.
@@ -72,7 +72,7 @@ namespace BelvoLio.ViewBible
 				this.flowLayoutPanelDownload.Controls.Add(buttonBible);
 				this.g_ListBibleButton.Add(buttonBible);
 			}
-			this.g_ButtonClose.Width = this.Width - s_WidthSubtract;
+			this.g_ButtonClose.Width = this.Width - c_WidthSubtract;
 			this.g_ButtonClose.Height = 27;
 			this.flowLayoutPanelDownload.Controls.Add(this.g_ButtonClose);
 			// The form has no control box, so this button, also pressed by Escape, is the way out.
@@ -81,7 +81,7 @@ namespace BelvoLio.ViewBible
 
 		private void UpdateButtons()
 		{
-			this.checkBoxSwitch.Enabled = true;
+			this.checkBoxDelete.Enabled = true;
 			string[] arrayBibleFile = Properties.Settings.Default.BibleFiles.Split(new char[] { ',' });
 			for (int index = 0; index < this.g_ListBibleButton.Count; index++)
 			{
@@ -103,7 +103,7 @@ namespace BelvoLio.ViewBible
 
 		private void DisableControls()
 		{
-			this.checkBoxSwitch.Enabled = false;
+			this.checkBoxDelete.Enabled = false;
 			for (int index = 0; index < this.g_ListBibleButton.Count; index++)
 			{
 				this.g_ListBibleButton[index].Enabled = false;
@@ -224,9 +224,9 @@ namespace BelvoLio.ViewBible
 			this.backgroundWorkerDownload.CancelAsync();
 		}
 
-		private void checkBoxSwitch_CheckedChanged(object sender, EventArgs e)
+		private void checkBoxDelete_CheckedChanged(object sender, EventArgs e)
 		{
-			if (this.checkBoxSwitch.Checked)
+			if (this.checkBoxDelete.Checked)
 			{
 				if (!this.g_Delete)
 				{
