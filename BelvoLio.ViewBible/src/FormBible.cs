@@ -19,11 +19,11 @@ namespace BelvoLio.ViewBible
         private FlowLayoutPanel flowLayoutPanelBible;
         private Button g_ButtonClose = new Button();
 
-        public FormBible(FormViewBible fvb, FormSetting fh)
+        public FormBible(FormViewBible fvb, FormSetting formSetting)
         {
             this.InitializeComponent();
             this.g_FormViewBible = fvb;
-            this.g_FormSetting = fh;
+            this.g_FormSetting = formSetting;
             this.Font = this.g_FormViewBible.GetOurDefaultDlgFont(this.Font.Size);
         }
 
@@ -81,9 +81,9 @@ namespace BelvoLio.ViewBible
             for (int i = 0; i < this.g_FormViewBible.ListNameBible.Count; i++)
             {
                 Button item = new Button();
-                // 0x19 = 25 pixels narrower than the form; 0x1b = 27 pixels high.
-                item.Width = base.Width - 0x19;
-                item.Height = 0x1b;
+                // 25 pixels narrower than the form; 27 pixels high.
+                item.Width = base.Width - 25;
+                item.Height = 27;
                 // Button i stands for Bible i; from 10 on, only the first digit is the access key,
                 // so "&12)" shares key 1 with "&1)".
                 item.Text = "&" + i.ToString() + ") " + this.g_FormViewBible.ListNameBible[i];
@@ -96,8 +96,8 @@ namespace BelvoLio.ViewBible
                 this.flowLayoutPanelBible.Controls.Add(item);
                 this.g_ListBibleButton.Add(item);
             }
-            this.g_ButtonClose.Width = base.Width - 0x19;
-            this.g_ButtonClose.Height = 0x1b;
+            this.g_ButtonClose.Width = base.Width - 25;
+            this.g_ButtonClose.Height = 27;
             this.flowLayoutPanelBible.Controls.Add(this.g_ButtonClose);
             // Esc closes the dialog without changing the Bible.
             base.CancelButton = this.g_ButtonClose;

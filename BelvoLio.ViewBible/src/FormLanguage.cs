@@ -32,8 +32,8 @@ namespace BelvoLio.ViewBible
             this.g_CulturesUI = Properties.Settings.Default.CulturesUI.Split(new char[] { ',' });
             for (int i = 0; i < this.g_CulturesUI.Length; i++)
             {
-                CultureInfo info = new CultureInfo(this.g_CulturesUI[i]);
-                this.listBoxLanguage.Items.Add(info.NativeName);
+                CultureInfo cultureInfo = new CultureInfo(this.g_CulturesUI[i]);
+                this.listBoxLanguage.Items.Add(cultureInfo.NativeName);
             }
             this.listBoxLanguage.SelectedItem = Properties.Settings.Default.CultureUI.NativeName;
         }
@@ -44,14 +44,14 @@ namespace BelvoLio.ViewBible
             // nothing.
             if (this.listBoxLanguage.SelectedIndex >= 0)
             {
-                string strA = this.listBoxLanguage.SelectedItem.ToString();
-                if (strA != Properties.Settings.Default.CultureUI.NativeName)
+                string strNativeName = this.listBoxLanguage.SelectedItem.ToString();
+                if (strNativeName != Properties.Settings.Default.CultureUI.NativeName)
                 {
                     CultureInfo cultureUI = new CultureInfo(this.g_CulturesUI[this.listBoxLanguage.SelectedIndex]);
                     // Cultures is read by the same list position, so it must match CulturesUI in
                     // count and order.
-                    string[] strArray = Properties.Settings.Default.Cultures.Split(new char[] { ',' });
-                    CultureInfo culture = new CultureInfo(strArray[this.listBoxLanguage.SelectedIndex]);
+                    string[] arrayCulture = Properties.Settings.Default.Cultures.Split(new char[] { ',' });
+                    CultureInfo culture = new CultureInfo(arrayCulture[this.listBoxLanguage.SelectedIndex]);
                     this.g_FormViewBible.SwitchCulture(cultureUI, culture);
                 }
             }
@@ -77,14 +77,14 @@ namespace BelvoLio.ViewBible
             base.SuspendLayout();
             this.listBoxLanguage.FormattingEnabled = true;
             this.listBoxLanguage.ItemHeight = 18;
-            this.listBoxLanguage.Location = new Point(3, 0x15);
+            this.listBoxLanguage.Location = new Point(3, 21);
             this.listBoxLanguage.Name = "listBoxLanguage";
-            this.listBoxLanguage.Size = new Size(0xad, 130);
+            this.listBoxLanguage.Size = new Size(173, 130);
             this.listBoxLanguage.TabIndex = 0;
             this.buttonClose.DialogResult = DialogResult.Cancel;
-            this.buttonClose.Location = new Point(0xb6, 0x15);
+            this.buttonClose.Location = new Point(182, 21);
             this.buttonClose.Name = "buttonClose";
-            this.buttonClose.Size = new Size(80, 0x1b);
+            this.buttonClose.Size = new Size(80, 27);
             this.buttonClose.TabIndex = 1;
             this.buttonClose.Text = "&E)閉じる";
             this.buttonClose.UseVisualStyleBackColor = true;
@@ -94,19 +94,19 @@ namespace BelvoLio.ViewBible
             this.flowLayoutPanelLanguage.Dock = DockStyle.Fill;
             this.flowLayoutPanelLanguage.Location = new Point(0, 0);
             this.flowLayoutPanelLanguage.Name = "flowLayoutPanelLanguage";
-            this.flowLayoutPanelLanguage.Size = new Size(0x16e, 0xb7);
+            this.flowLayoutPanelLanguage.Size = new Size(366, 183);
             this.flowLayoutPanelLanguage.TabIndex = 2;
             this.labelLanguage.AutoSize = true;
             this.labelLanguage.Location = new Point(3, 0);
             this.labelLanguage.Name = "labelLanguage";
-            this.labelLanguage.Size = new Size(0x12e, 0x12);
+            this.labelLanguage.Size = new Size(302, 18);
             this.labelLanguage.TabIndex = 2;
             this.labelLanguage.Text = "言語の変更後アプリケーションを再起動してください";
             base.AutoScaleDimensions = new SizeF(9f, 18f);
             base.AutoScaleMode = AutoScaleMode.Font;
             this.AutoScroll = true;
             base.CancelButton = this.buttonClose;
-            base.ClientSize = new Size(0x16e, 0xb7);
+            base.ClientSize = new Size(366, 183);
             base.ControlBox = false;
             base.Controls.Add(this.flowLayoutPanelLanguage);
             this.Font = new Font("Microsoft Sans Serif", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);

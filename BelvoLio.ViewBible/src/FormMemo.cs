@@ -105,11 +105,10 @@ namespace BelvoLio.ViewBible
             if (base.WindowState != FormWindowState.Normal)
             {
                 base.WindowState = FormWindowState.Normal;
-                Size size = base.Size;
-                // Below 400 by 113 (0x71) pixels the size is reset to 800 by 225 (0xe1).
-                if ((size.Width < 400) || (base.Size.Height < 0x71))
+                // Below 400 by 113 pixels the size is reset to 800 by 225.
+                if ((base.Size.Width < 400) || (base.Size.Height < 113))
                 {
-                    base.Size = new Size(800, 0xe1);
+                    base.Size = new Size(800, 225);
                 }
             }
             Properties.Settings.Default.LocationMemo = base.Location;
@@ -185,17 +184,17 @@ namespace BelvoLio.ViewBible
         {
             // Changing the form font can rescale the buttons; their sizes are kept and put back
             // after the new font is set.
-            Size size = this.buttonDate.Size;
-            Size size2 = this.buttonWeekday.Size;
-            Size size3 = this.buttonTime.Size;
-            Size size4 = this.buttonSwitch.Size;
-            Size size5 = this.buttonClose.Size;
+            Size sizeButtonDate = this.buttonDate.Size;
+            Size sizeButtonWeekday = this.buttonWeekday.Size;
+            Size sizeButtonTime = this.buttonTime.Size;
+            Size sizeButtonSwitch = this.buttonSwitch.Size;
+            Size sizeButtonClose = this.buttonClose.Size;
             this.Font = this.g_FormViewBible.GetOurDefaultDlgFont(this.Font.Size);
-            this.buttonDate.Size = size;
-            this.buttonWeekday.Size = size2;
-            this.buttonTime.Size = size3;
-            this.buttonSwitch.Size = size4;
-            this.buttonClose.Size = size5;
+            this.buttonDate.Size = sizeButtonDate;
+            this.buttonWeekday.Size = sizeButtonWeekday;
+            this.buttonTime.Size = sizeButtonTime;
+            this.buttonSwitch.Size = sizeButtonSwitch;
+            this.buttonClose.Size = sizeButtonClose;
         }
     }
 }

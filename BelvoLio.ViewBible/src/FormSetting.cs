@@ -254,8 +254,8 @@ namespace BelvoLio.ViewBible
 
             // The dialog opens over this form with the same location and size, and blocks until it
             // is closed.
-            formBible.Location = new Point(this.Location.X, this.Location.Y);
-            formBible.Size = new Size(this.Size.Width, this.Size.Height);
+            formBible.Location = this.Location;
+            formBible.Size = this.Size;
 
             formBible.ShowDialog();
             formBible.Dispose();
