@@ -16,7 +16,7 @@ namespace ViewBibleTests
         }
 
         [Fact]
-        public void S1_StartCopiesTheHelpFilesAndABibleButtonInstallsItsBible()
+        public void StartCopiesTheHelpFilesAndABibleButtonInstallsItsBible()
         {
             string docs = NewDocuments();
             string data = BibleData( docs );
@@ -44,7 +44,7 @@ namespace ViewBibleTests
         }
 
         [Fact]
-        public void S2_DeleteModeEnablesOnlyInstalledBiblesAndRemovesTheFile()
+        public void DeleteModeEnablesOnlyInstalledBiblesAndRemovesTheFile()
         {
             string docs = NewDocuments( En );
             FormAddDel form = Shown( new FormAddDel() );
@@ -65,7 +65,7 @@ namespace ViewBibleTests
         }
 
         [Fact]
-        public void S3_NextClosesOnlyWithABibleInstalledAndThenStartsTheInstaller()
+        public void NextClosesOnlyWithABibleInstalledAndThenStartsTheInstaller()
         {
             string docs = NewDocuments();
             string marker = Path.Combine( docs, "vbsu-started" );
@@ -80,7 +80,7 @@ namespace ViewBibleTests
         }
 
         [Fact]
-        public void S3_AfterAFailureAtStartTheWindowClosesWithoutTheInstaller()
+        public void AfterAFailureAtStartTheWindowClosesWithoutTheInstaller()
         {
             string docs = NewDocuments();
             string notAFolder = Path.Combine( docs, "file" );
@@ -95,7 +95,7 @@ namespace ViewBibleTests
         }
 
         [Fact]
-        public void S4_JapaneseTextsWhenTheApplicationFileNamesTheJapaneseSite()
+        public void JapaneseTextsWhenTheApplicationFileNamesTheJapaneseSite()
         {
             NewDocuments();
             string application = Path.Combine( BinDirectory, "ViewBible.application" );

@@ -14,7 +14,7 @@ namespace ViewBibleTests
     public class ViewerTests
     {
         [Fact]
-        public void V1_StartShowsTheSavedChapterInColourAndRecordsTheTrialStart()
+        public void StartShowsTheSavedChapterInColourAndRecordsTheTrialStart()
         {
             string docs = NewDocuments( En );
             FormViewBible viewer = Shown( new FormViewBible() );
@@ -42,7 +42,7 @@ namespace ViewBibleTests
         }
 
         [Fact]
-        public void V2_BookListShowsThatBooksFirstChapterAndCloseChangesNothing()
+        public void BookListShowsThatBooksFirstChapterAndCloseChangesNothing()
         {
             string docs = NewDocuments( En );
             FormViewBible viewer = NewViewer( docs );
@@ -77,7 +77,7 @@ namespace ViewBibleTests
         }
 
         [Fact]
-        public void V3_ChapterButtonsAndTypedChapterVerseGoThere()
+        public void ChapterButtonsAndTypedChapterVerseGoThere()
         {
             string docs = NewDocuments( En );
             FormViewBible viewer = NewViewer( docs );
@@ -146,7 +146,7 @@ namespace ViewBibleTests
         }
 
         [Fact]
-        public void V4_KeysWheelAndDragMoveThroughTheText()
+        public void KeysWheelAndDragMoveThroughTheText()
         {
             string docs = NewDocuments( En, Ja );
             Settings.Default.LineFeed = 2;
@@ -239,7 +239,7 @@ namespace ViewBibleTests
         }
 
         [Fact]
-        public void V5_AltArrowsAndTheBibleListSwitchBibleAtTheSamePlace()
+        public void AltArrowsAndTheBibleListSwitchBibleAtTheSamePlace()
         {
             string docs = NewDocuments( En, Ja );
             Settings.Default.LineFeed = 2;
@@ -284,7 +284,7 @@ namespace ViewBibleTests
         }
 
         [Fact]
-        public void V6_FindListsVersesWithEveryTermAndShowsTheSelectedOne()
+        public void FindListsVersesWithEveryTermAndShowsTheSelectedOne()
         {
             string docs = NewDocuments( En );
             FormViewBible viewer = NewViewer( docs );
@@ -343,7 +343,7 @@ namespace ViewBibleTests
         }
 
         [Fact]
-        public void V7_MemoStampsAreSavedOnCloseAndShownAgain()
+        public void MemoStampsAreSavedOnCloseAndShownAgain()
         {
             string docs = NewDocuments( En );
             FormViewBible viewer = NewViewer( docs );
@@ -372,7 +372,7 @@ namespace ViewBibleTests
         }
 
         [Fact]
-        public void V8_SettingsChangeFontSizeLineFeedColourAndShowTheHelp()
+        public void SettingsChangeFontSizeLineFeedColourAndShowTheHelp()
         {
             string docs = NewDocuments( En, Ja );
             FormViewBible viewer = NewViewer( docs );
@@ -446,7 +446,7 @@ namespace ViewBibleTests
         }
 
         [Fact]
-        public void V9_WithNoBibleTheDownloadDialogFetchesOneAndDeleteModeRemovesOne()
+        public void WithNoBibleTheDownloadDialogFetchesOneAndDeleteModeRemovesOne()
         {
             string docs = NewDocuments();
             string data = BibleData( docs );
@@ -517,7 +517,7 @@ namespace ViewBibleTests
         }
 
         [Fact]
-        public void V10_ChosenInterfaceLanguageIsSavedAndShownAtTheNextStart()
+        public void ChosenInterfaceLanguageIsSavedAndShownAtTheNextStart()
         {
             string docs = NewDocuments( En );
             FormViewBible viewer = NewViewer( docs );
@@ -549,7 +549,7 @@ namespace ViewBibleTests
         }
 
         [Fact]
-        public void V11_AfterTheTrialTheNoticeLeadsToRegistrationWhichTheServerRefuses()
+        public void AfterTheTrialTheNoticeLeadsToRegistrationWhichTheServerRefuses()
         {
             string docs = NewDocuments( En );
             Settings.Default.DateStarted = DateTime.UtcNow.AddDays( -31 );
@@ -629,7 +629,7 @@ namespace ViewBibleTests
         }
 
         [Fact]
-        public void V12_ChildViewerFollowsTheParentAndCannotOpenAnother()
+        public void ChildViewerFollowsTheParentAndCannotOpenAnother()
         {
             string docs = NewDocuments( En, Ja );
             Settings.Default.LineFeed = 2;
@@ -677,7 +677,7 @@ namespace ViewBibleTests
         }
 
         [Fact]
-        public void V13_SwitchButtonsTakeFindMemoSettingsAndTheViewerInTurn()
+        public void SwitchButtonsTakeFindMemoSettingsAndTheViewerInTurn()
         {
             string docs = NewDocuments( En );
             FormViewBible viewer = NewViewer( docs );
@@ -713,7 +713,7 @@ namespace ViewBibleTests
         }
 
         [Fact]
-        public void V14_F1OpensTheHelpPageOfTheInterfaceLanguage()
+        public void F1OpensTheHelpPageOfTheInterfaceLanguage()
         {
             // F1 hands the help page's address to Process.Start, the machine's URL opener. Mono
             // finds none here, so the call reaching it shows as its Win32Exception.
@@ -731,7 +731,7 @@ namespace ViewBibleTests
         }
 
         [Fact]
-        public void V15_ExitSavesThePlaceAndFontForTheNextStart()
+        public void ExitSavesThePlaceAndFontForTheNextStart()
         {
             string docs = NewDocuments( En );
             FormViewBible viewer = NewViewer( docs );
